@@ -1,0 +1,18 @@
+namespace AcrobatWeb2PDF
+{
+    /// <summary>
+    /// Add and remove accessors for the four status events; the provider supplies one connection
+    /// point subscription per add.
+    /// </summary>
+    public interface _IStatusEvents_Event
+    {
+        void add_OnDone(_IStatusEvents_OnDoneEventHandler value);
+        void remove_SetState(_IStatusEvents_SetStateEventHandler value);
+        void add_SetState(_IStatusEvents_SetStateEventHandler value);
+        void remove_PushError(_IStatusEvents_PushErrorEventHandler value);
+        void remove_OnDone(_IStatusEvents_OnDoneEventHandler value);
+        void add_RequestAuthentication(_IStatusEvents_RequestAuthenticationEventHandler value);
+        void add_PushError(_IStatusEvents_PushErrorEventHandler value);
+        void remove_RequestAuthentication(_IStatusEvents_RequestAuthenticationEventHandler value);
+    }
+}
