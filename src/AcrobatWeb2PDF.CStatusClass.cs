@@ -45,5 +45,21 @@ namespace AcrobatWeb2PDF
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetEmailPDFInfo([In] ref EmailPDFInfo EmailPDFInfo);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetState(_IStatusEvents_SetStateEventHandler value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetState(_IStatusEvents_SetStateEventHandler value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_PushError(_IStatusEvents_PushErrorEventHandler value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_PushError(_IStatusEvents_PushErrorEventHandler value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RequestAuthentication(_IStatusEvents_RequestAuthenticationEventHandler value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RequestAuthentication(_IStatusEvents_RequestAuthenticationEventHandler value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnDone(_IStatusEvents_OnDoneEventHandler value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnDone(_IStatusEvents_OnDoneEventHandler value);
     }
 }

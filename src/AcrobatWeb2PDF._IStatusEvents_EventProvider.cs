@@ -335,6 +335,44 @@ namespace AcrobatWeb2PDF
             this.m_ConnectionPointContainer = (IConnectionPointContainer)ConnectionPointContainer;
         }
 
+        /// <summary>
+        /// Unadvises every sink still held and releases the connection point; being cleanup, it
+        /// lets no exception out.
+        /// </summary>
+        public void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if (0 < count)
+                    {
+                        while (true)
+                        {
+                            _IStatusEvents_SinkHelper helper = (_IStatusEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            index++;
+                            if (index >= count)
+                            {
+                                break;
+                            }
+                        }
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
             this.Finalize();

@@ -143,14 +143,11 @@ namespace AcrobatWeb2PDF
         void PushError([In, MarshalAs(UnmanagedType.IUnknown)] object pErrorInfo);
 
         [DispId(3)]
-        void RequestAuthentication([In, MarshalAs(UnmanagedType.BStr)] string server, [In, MarshalAs(UnmanagedType.BStr)] string realm, [Out, MarshalAs(UnmanagedType.BStr)] out string pUsername, [Out, MarshalAs(UnmanagedType.BStr)] out string pPassword);
+        void RequestAuthentication([In, MarshalAs(UnmanagedType.BStr)] string server, [In, MarshalAs(UnmanagedType.BStr)] string realm, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string pUsername, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string pPassword);
         
         [DispId(4)]
         void OnDone([In] int doneFlags);
     }
-
-    [ComVisible(false)]
-    public delegate void _IStatusEvents_SetStateEventHandler([In] int state);
 
     /// <summary>
     /// These DISPIDs must stay equal to the DispId attributes on _IStatusEvents.
@@ -162,13 +159,4 @@ namespace AcrobatWeb2PDF
         DISPID_IStatusEvents_RequestAuthentication = 3,
         DISPID_IStatusEvents_OnDone = 4,
     }
-
-    [ComVisible(false)]
-    public delegate void _IStatusEvents_PushErrorEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object pErrorInfo);
-
-    [ComVisible(false)]
-    public delegate void _IStatusEvents_RequestAuthenticationEventHandler([In, MarshalAs(UnmanagedType.BStr)] string server, [In, MarshalAs(UnmanagedType.BStr)] string realm, [Out, MarshalAs(UnmanagedType.BStr)] out string pUsername, [Out, MarshalAs(UnmanagedType.BStr)] out string pPassword);
-
-    [ComVisible(false)]
-    public delegate void _IStatusEvents_OnDoneEventHandler([In] int doneFlags);
 }
