@@ -46,6 +46,6 @@ namespace AcrobatWeb2PDF
         /// The array is marshalled with SizeConst 8, so numItemsToAdd should not be greater than 8.
         /// </summary>
         [DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void UpdateIEContextMenu([In, MarshalAs(UnmanagedType.BStr)] string moduleFullPath, [In] int numItemsToAdd, [In, MarshalAs(UnmanagedType.LPArray, SizeConst=8, SizeParamIndex=0)] AcrobatWeb2PDF.ContextMenuItem[] contextMenuItemsToAdd);
+        public virtual extern void UpdateIEContextMenu([In, MarshalAs(UnmanagedType.BStr)] string moduleFullPath, [In] int numItemsToAdd, [In, MarshalAs(UnmanagedType.LPArray, SizeConst=8, SizeParamIndex=1)] AcrobatWeb2PDF.ContextMenuItem[] contextMenuItemsToAdd);
     }
 }

@@ -1,9 +1,12 @@
 namespace AcrobatWeb2PDF
 {
+    using System.Runtime.InteropServices;
+
     /// <summary>
     /// Add and remove accessors for the four status events; the provider supplies one connection
     /// point subscription per add.
     /// </summary>
+    [ComEventInterface(typeof(_IStatusEvents), typeof(_IStatusEvents_EventProvider))]
     public interface _IStatusEvents_Event
     {
         void add_OnDone(_IStatusEvents_OnDoneEventHandler value);

@@ -93,12 +93,10 @@ namespace AcrobatWeb2PDF
         bool CreateFileIfRequired([In, MarshalAs(UnmanagedType.BStr)] string filePath);
         
         /// <summary>
-        /// SizeParamIndex=0 points the marshaler at moduleFullPath rather than numItemsToAdd, so
-        /// the runtime count comes from the wrong argument; keep numItemsToAdd within the array
-        /// length passed.
+        /// SizeParamIndex=1 points the marshaler at numItemsToAdd, the count of items in the array.
         /// </summary>
         [DispId(9)]
-        void UpdateIEContextMenu([In, MarshalAs(UnmanagedType.BStr)] string moduleFullPath, [In] int numItemsToAdd, [In, MarshalAs(UnmanagedType.LPArray, SizeConst=8, SizeParamIndex=0)] ContextMenuItem[] contextMenuItemsToAdd);
+        void UpdateIEContextMenu([In, MarshalAs(UnmanagedType.BStr)] string moduleFullPath, [In] int numItemsToAdd, [In, MarshalAs(UnmanagedType.LPArray, SizeConst=8, SizeParamIndex=1)] ContextMenuItem[] contextMenuItemsToAdd);
     }
 
     public enum StatusOnDoneFlags
