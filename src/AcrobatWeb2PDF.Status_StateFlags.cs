@@ -1,7 +1,7 @@
 namespace AcrobatWeb2PDF
 {
     /// <summary>
-    /// Values are powers of two from 1 to 0x100, so one value can be tested with a bitmask; Idle is
+    /// Values are powers of two from 1 to 0x200, so one value can be tested with a bitmask; Idle is
     /// 0 and matches no mask.
     /// </summary>
     public enum Status_StateFlags
@@ -15,7 +15,7 @@ namespace AcrobatWeb2PDF
         Status_State_Idle = 0,
         Status_State_Prepared = 2,
         Status_State_Preparing = 1,
-        Status_State_Saving = 0x20,
+        Status_State_Saving = 0x200,
         Status_State_Starting = 4
     }
 }

@@ -3,6 +3,7 @@ namespace Web2PDFLib.Tests
     using AcrobatWeb2PDF;
     using System;
     using System.Collections.Generic;
+    using System.IO;
     using Web2PDFStubs;
     using Xunit;
 
@@ -40,6 +41,19 @@ namespace Web2PDFLib.Tests
                 "SetState Status_State_CompleteAppend", "SetState Status_State_CompleteAppend",
                 "OnDone " + (int) (StatusOnDoneFlags.StatusOnDoneFlags_PagesAdded | StatusOnDoneFlags.StatusOnDoneFlags_DocUpdated),
             }, this.calls);
+        }
+
+        [Fact]
+        public void SaveRaisesEachOfItsStatesUnderItsOwnName()
+        {
+            CStatus status = NewStatus();
+            status.add_SetState(state => this.calls.Add("SetState " + (Status_StateFlags) state));
+            string path = Path.GetTempFileName();
+
+            status.Save(null, path);
+
+            File.Delete(path);
+            Assert.Equal(new[] { "SetState Status_State_BeginSave", "SetState Status_State_Saving", "SetState Status_State_CompleteSave" }, this.calls);
         }
 
         [Fact]
