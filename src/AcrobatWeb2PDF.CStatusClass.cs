@@ -8,7 +8,7 @@ namespace AcrobatWeb2PDF
     /// The ComSourceInterfaces list ends in a double null, the separator the attribute uses to end
     /// its list of source interfaces.
     /// </summary>
-    [Guid("AA824D96-8AA3-4A9B-BC89-AA661F345A0C"), TypeLibType((short) 2), ComSourceInterfaces("AcrobatWeb2PDF._IStatusEvents\0\0"), ClassInterface((short) 0), ComImport]
+    [Guid("AA824D96-8AA3-4A9B-BC89-AA661F345A0C"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("AcrobatWeb2PDF._IStatusEvents\0\0"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class CStatusClass : IStatus, CStatus, _IStatusEvents_Event
     {
         /// <summary>

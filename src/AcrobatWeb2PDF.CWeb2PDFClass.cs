@@ -8,7 +8,7 @@ namespace AcrobatWeb2PDF
     /// <summary>
     /// The DispIds must stay in step with the dual interface IWeb2PDF.
     /// </summary>
-    [Guid("269E5C30-A297-4173-A1A2-FA0E5EBCE523"), TypeLibType((short) 2), ClassInterface((short) 0), ComImport]
+    [Guid("269E5C30-A297-4173-A1A2-FA0E5EBCE523"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
     public class CWeb2PDFClass : IWeb2PDF, CWeb2PDF
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace AcrobatWeb2PDF
     /// Page size and margins are float values with no unit fixed by this wrapper; the Get methods
     /// return what was last set.
     /// </summary>
-    [Guid("512B93DF-7183-4D13-A72F-65E2409E34FF"), TypeLibType((short) 2), ClassInterface((short) 0), ComImport]
+    [Guid("512B93DF-7183-4D13-A72F-65E2409E34FF"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
     public class GlobalConversionParamsClass : IGlobalConversionParams, GlobalConversionParams
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
