@@ -1,6 +1,5 @@
 namespace AcrobatWeb2PDF
 {
-    using AcrobatWeb2PDF;
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
@@ -39,13 +38,13 @@ namespace AcrobatWeb2PDF
         /// The struct goes in by reference and the returned copy holds whatever the dialog set.
         /// </summary>
         [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern AcrobatWeb2PDF.SaveFileDialogExtraData ShowSaveFileDialog([In] ref AcrobatWeb2PDF.SaveFileDialogExtraData inputExtraData);
+        public virtual extern SaveFileDialogExtraData ShowSaveFileDialog([In] ref SaveFileDialogExtraData inputExtraData);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
         public virtual extern bool CreateFileIfRequired([In, MarshalAs(UnmanagedType.BStr)] string filePath);
         /// <summary>
         /// The array is marshalled with SizeConst 8, so numItemsToAdd should not be greater than 8.
         /// </summary>
         [DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void UpdateIEContextMenu([In, MarshalAs(UnmanagedType.BStr)] string moduleFullPath, [In] int numItemsToAdd, [In, MarshalAs(UnmanagedType.LPArray, SizeConst=8, SizeParamIndex=1)] AcrobatWeb2PDF.ContextMenuItem[] contextMenuItemsToAdd);
+        public virtual extern void UpdateIEContextMenu([In, MarshalAs(UnmanagedType.BStr)] string moduleFullPath, [In] int numItemsToAdd, [In, MarshalAs(UnmanagedType.LPArray, SizeConst=8, SizeParamIndex=1)] ContextMenuItem[] contextMenuItemsToAdd);
     }
 }
