@@ -44,14 +44,14 @@ namespace AcrobatWeb2PDF
                 {
                     this.Init();
                 }
-                _IStatusEvents_SinkHelper obj2 = new _IStatusEvents_SinkHelper();
+                _IStatusEvents_SinkHelper helper = new _IStatusEvents_SinkHelper();
                 int pdwCookie = 0;
                 // Advise comes before the delegate is stored; if Advise throws, the sink is never
                 // added to the list.
-                this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                obj2.m_dwCookie = pdwCookie;
-                obj2.m_SetStateDelegate = value;
-                this.m_aEventSinkHelpers.Add(obj2);
+                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                helper.m_dwCookie = pdwCookie;
+                helper.m_SetStateDelegate = value;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -128,12 +128,12 @@ namespace AcrobatWeb2PDF
                 {
                     this.Init();
                 }
-                _IStatusEvents_SinkHelper obj2 = new _IStatusEvents_SinkHelper();
+                _IStatusEvents_SinkHelper helper = new _IStatusEvents_SinkHelper();
                 int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                obj2.m_dwCookie = pdwCookie;
-                obj2.m_PushErrorDelegate = value;
-                this.m_aEventSinkHelpers.Add(obj2);
+                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                helper.m_dwCookie = pdwCookie;
+                helper.m_PushErrorDelegate = value;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -198,12 +198,12 @@ namespace AcrobatWeb2PDF
                 {
                     this.Init();
                 }
-                _IStatusEvents_SinkHelper obj2 = new _IStatusEvents_SinkHelper();
+                _IStatusEvents_SinkHelper helper = new _IStatusEvents_SinkHelper();
                 int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                obj2.m_dwCookie = pdwCookie;
-                obj2.m_RequestAuthenticationDelegate = value;
-                this.m_aEventSinkHelpers.Add(obj2);
+                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                helper.m_dwCookie = pdwCookie;
+                helper.m_RequestAuthenticationDelegate = value;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -268,12 +268,12 @@ namespace AcrobatWeb2PDF
                 {
                     this.Init();
                 }
-                _IStatusEvents_SinkHelper obj2 = new _IStatusEvents_SinkHelper();
+                _IStatusEvents_SinkHelper helper = new _IStatusEvents_SinkHelper();
                 int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                obj2.m_dwCookie = pdwCookie;
-                obj2.m_OnDoneDelegate = value;
-                this.m_aEventSinkHelpers.Add(obj2);
+                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                helper.m_dwCookie = pdwCookie;
+                helper.m_OnDoneDelegate = value;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
