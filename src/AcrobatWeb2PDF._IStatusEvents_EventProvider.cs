@@ -23,7 +23,7 @@ namespace AcrobatWeb2PDF
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            Guid riid = new Guid(new byte[] { 0x20, 0xde, 0x1f, 12, 0x3b, 0x54, 0x36, 0x4a, 0x9e, 0xd4, 9, 0x88, 0xd0, 0xdd, 130, 0x36 });
+            Guid riid = typeof(_IStatusEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
             this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
