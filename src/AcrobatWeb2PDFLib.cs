@@ -150,7 +150,7 @@ namespace AcrobatWeb2PDF
     /// <summary>
     /// These DISPIDs must stay equal to the DispId attributes on _IStatusEvents.
     /// </summary>
-    public enum __MIDL___MIDL_itf_cweb2pdfidl_0264_0001
+    public enum _IStatusEvents_DispIds
     {
         DISPID_IStatusEvents_SetState = 1,
         DISPID_IStatusEvents_PushError = 2,
